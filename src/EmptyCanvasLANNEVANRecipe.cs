@@ -44,12 +44,8 @@ public partial class EmptyCanvasLANNEVANRecipe : Recipe
     partial void ModsPostInitialize();
 }
 
-[Serialized]
-[Weight(500)]
 public partial class EmptyCanvasLANNEVANItem : Item
 {
-	public override LocString DisplayName { get { return Localizer.DoStr("Empty Canvas"); } }
-	public override LocString DisplayDescription { get { return Localizer.DoStr("Can be used in simple art."); } }
     public EmptyCanvasLANNEVANItem()
 	{
 		

@@ -44,12 +44,8 @@ public partial class PaintBrushLANNEVANRecipe : Recipe
     partial void ModsPostInitialize();
 }
 
-[Serialized]
-[Weight(50)]
 public partial class PaintBrushLANNEVANItem : Item
 {
-	public override LocString DisplayName { get { return Localizer.DoStr("Paint Brush"); } }
-	public override LocString DisplayDescription { get { return Localizer.DoStr("Can be used in simple art."); } }
     public PaintBrushLANNEVANItem()
 	{
 		

@@ -44,16 +44,8 @@ public partial class PalettePaintsLANNEVANRecipe : Recipe
     partial void ModsPostInitialize();
 }
 
-[Serialized]
-[Weight(100)]
 public partial class PalettePaintsLANNEVANItem : Item
 {
-	/// <summary>
-	/// The item's display name is spelled differently from the recipe name "Palette Paints", so
-	/// players may see two spellings.
-	/// </summary>
-	public override LocString DisplayName { get { return Localizer.DoStr("Pallete Paints"); } }
-	public override LocString DisplayDescription { get { return Localizer.DoStr("Can be used in simple art."); } }
     public PalettePaintsLANNEVANItem()
 	{
 		
