@@ -28,8 +28,7 @@ namespace Eco.Gameplay.Items
     [AttributeUsage(AttributeTargets.Class)]
     public class WeightAttribute : Attribute
     {
-        public WeightAttribute(int weight) => Weight = weight;
-        public int Weight { get; }
+        public WeightAttribute(int weight) { }
     }
 
     public class CraftingElement
@@ -116,11 +115,9 @@ namespace Eco.Gameplay.DynamicValues
             this.value = value;
             this.strategy = strategy;
             SkillType = skillType;
-            BenefitName = benefitName;
         }
 
         public Type SkillType { get; }
-        public LocString BenefitName { get; }
 
         /// <summary>The value at the user's level in the skill, level 0 where the user lacks it.</summary>
         public float GetValue(User user) =>
