@@ -27,8 +27,8 @@ public partial class EmptyCanvasLANNEVANRecipe : Recipe
 		// strategy, so higher levels need fewer of each.
 		this.Ingredients = new CraftingElement[]
 		{
-			new CraftingElement<BoardItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)4, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
-			new CraftingElement<ClothItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)6, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy)
+			new CraftingElement<BoardItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 4, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
+			new CraftingElement<ClothItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 6, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy)
 		};
 		this.CraftMinutes = CreateCraftTimeValue(typeof(EmptyCanvasLANNEVANRecipe), Item.Get<EmptyCanvasLANNEVANItem>().UILink(), 2, typeof(CanvasPaintingLANNEVANSpeedSkill));
 		this.Initialize(Localizer.DoStr("Empty Canvas"), typeof(EmptyCanvasLANNEVANRecipe));

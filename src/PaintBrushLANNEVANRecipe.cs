@@ -27,8 +27,8 @@ public partial class PaintBrushLANNEVANRecipe : Recipe
 		// fixed.
 		this.Ingredients = new CraftingElement[]
 		{
-			new CraftingElement<LogItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)2, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
-			new CraftingElement<FurPeltItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)2, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy)
+			new CraftingElement<LogItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 2, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
+			new CraftingElement<FurPeltItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 2, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy)
 		};
 		this.CraftMinutes = CreateCraftTimeValue(typeof(PaintBrushLANNEVANRecipe), Item.Get<PaintBrushLANNEVANItem>().UILink(), 0.5f, typeof(CanvasPaintingLANNEVANSpeedSkill));
 		this.Initialize(Localizer.DoStr("Paint Brush"), typeof(PaintBrushLANNEVANRecipe));

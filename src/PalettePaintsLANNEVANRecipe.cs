@@ -27,10 +27,10 @@ public partial class PalettePaintsLANNEVANRecipe : Recipe
 		// type by the same factor.
 		this.Ingredients = new CraftingElement[]
 		{
-			new CraftingElement<OilItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)2, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
-			new CraftingElement<HuckleberrySeedItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)20, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
-			new CraftingElement<BeetSeedItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)20, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
-			new CraftingElement<CornSeedItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)20, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy)
+			new CraftingElement<OilItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 2, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
+			new CraftingElement<HuckleberrySeedItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 20, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
+			new CraftingElement<BeetSeedItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 20, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
+			new CraftingElement<CornSeedItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 20, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy)
 		};
 		// Base time is 5 minutes, reduced by the speed skill.
 		this.CraftMinutes = CreateCraftTimeValue(typeof(PalettePaintsLANNEVANRecipe), Item.Get<PalettePaintsLANNEVANItem>().UILink(), 5, typeof(CanvasPaintingLANNEVANSpeedSkill));

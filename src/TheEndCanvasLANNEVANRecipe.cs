@@ -43,11 +43,11 @@ public partial class TheEndCanvasLANNEVANRecipe : Recipe
 		this.Ingredients = new CraftingElement[]
 		{
 			new CraftingElement<EmptyCanvasLANNEVANItem>(1),
-			new CraftingElement<PaintBrushLANNEVANItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)5, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
-			new CraftingElement<PalettePaintsLANNEVANItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)5, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
+			new CraftingElement<PaintBrushLANNEVANItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 5, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
+			new CraftingElement<PalettePaintsLANNEVANItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 5, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
 			new CraftingElement<IndustrySkillScroll>(1)
 		};
-		this.CraftMinutes = CreateCraftTimeValue(typeof(TheEndCanvasLANNEVANRecipe), Item.Get<TheEndCanvasLANNEVANItem>().UILink(), (float)30, typeof(CanvasPaintingLANNEVANSpeedSkill));
+		this.CraftMinutes = CreateCraftTimeValue(typeof(TheEndCanvasLANNEVANRecipe), Item.Get<TheEndCanvasLANNEVANItem>().UILink(), 30, typeof(CanvasPaintingLANNEVANSpeedSkill));
 		this.Initialize(Localizer.DoStr("The End Canvas"), typeof(TheEndCanvasLANNEVANRecipe));
 
 		this.ModsPreInitialize();

@@ -43,12 +43,12 @@ public partial class TinyRockFarmCanvasLANNEVANRecipe : Recipe
 		this.Ingredients = new CraftingElement[]
 		{
 			new CraftingElement<EmptyCanvasLANNEVANItem>(1),
-			new CraftingElement<PaintBrushLANNEVANItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)5, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
-			new CraftingElement<PalettePaintsLANNEVANItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), (float)5, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
-			new CraftingElement<StoneItem>((float)20)
+			new CraftingElement<PaintBrushLANNEVANItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 5, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
+			new CraftingElement<PalettePaintsLANNEVANItem>(typeof(CanvasPaintingLANNEVANEfficiencySkill), 5, CanvasPaintingLANNEVANEfficiencySkill.MultiplicativeStrategy),
+			new CraftingElement<StoneItem>(20)
 		};
 		// Base time is 30 minutes, the same as the other painting, reduced by the speed skill.
-		this.CraftMinutes = CreateCraftTimeValue(typeof(TinyRockFarmCanvasLANNEVANRecipe), Item.Get<TinyRockFarmCanvasLANNEVANItem>().UILink(), (float)30, typeof(CanvasPaintingLANNEVANSpeedSkill));
+		this.CraftMinutes = CreateCraftTimeValue(typeof(TinyRockFarmCanvasLANNEVANRecipe), Item.Get<TinyRockFarmCanvasLANNEVANItem>().UILink(), 30, typeof(CanvasPaintingLANNEVANSpeedSkill));
 		this.Initialize(Localizer.DoStr("Tiny Rock Farm Canvas"), typeof(TinyRockFarmCanvasLANNEVANRecipe));
 
 		this.ModsPreInitialize();
