@@ -34,7 +34,7 @@ public class JobTests
         elements.Select(e => (e.Item, e.Quantity.GetValue(Novice))).ToArray();
 
     [Fact]
-    public void Job1_ArtistRootSkillIsTaughtOnceOnLogin()
+    public void ArtistRootSkillIsTaughtOnceOnLogin()
     {
         Assert.Equal("", ((IModKitPlugin)Assert.Single(Plugins)).GetStatus());
         var user = new User("Ann");
@@ -46,7 +46,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job2_SkillTreeChainsAndCosts()
+    public void SkillTreeChainsAndCosts()
     {
         var tree = new[] { typeof(ArtistLANNEVANSkill), typeof(PaintingLANNEVANSkill), typeof(CanvasPaintingLANNEVANSkill),
             typeof(CanvasPaintingLANNEVANEfficiencySkill), typeof(CanvasPaintingLANNEVANSpeedSkill) };
@@ -64,7 +64,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job3_PaintingSkillBookIsResearchedWithTailoring()
+    public void PaintingSkillBookIsResearchedWithTailoring()
     {
         var recipe = Assert.IsType<PaintingSkillBookLANNEVANRecipe>(Assert.Single(CraftingComponent.Recipes[typeof(ResearchTableObject)]));
         Assert.Equal((typeof(TailoringSkill), 0), Required(recipe));
@@ -78,7 +78,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job4_ArtStationIsBuiltAtTheCarpentryTableAndPlacedInARoom()
+    public void ArtStationIsBuiltAtTheCarpentryTableAndPlacedInARoom()
     {
         var recipe = RecipeAt<ArtStationLANNEVANRecipe>(typeof(CarpentryTableObject));
         Assert.Equal((typeof(CanvasPaintingLANNEVANSkill), 1), Required(recipe));
@@ -99,7 +99,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job5_SuppliesAreMadeAtTheirTables()
+    public void SuppliesAreMadeAtTheirTables()
     {
         var brush = RecipeAt<PaintBrushLANNEVANRecipe>(typeof(CarpentryTableObject));
         Assert.Same(brush, RecipeAt<PaintBrushLANNEVANRecipe>(typeof(ArtStationLANNEVANObject)));
@@ -124,7 +124,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job6_FivePaintingsAreMadeAtTheArtStation()
+    public void FivePaintingsAreMadeAtTheArtStation()
     {
         var paintings = new (Type Recipe, int Level, Type Extra, float Count)[]
         {
@@ -146,7 +146,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job7_PlacedPaintingsHoldTheirItemsHousingValue()
+    public void PlacedPaintingsHoldTheirItemsHousingValue()
     {
         var expected = new HousingValue { Category = "General", Val = 2, TypeForRoomLimit = "Wall Painting", DiminishingReturnPercent = 0.6f };
         var paintings = Program.ModTypesOf<WorldObject>().Where(t => t != typeof(ArtStationLANNEVANObject)).ToList();
@@ -162,7 +162,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job8_EfficiencyAndSpeedScaleOnlySkilledValues()
+    public void EfficiencyAndSpeedScaleOnlySkilledValues()
     {
         var efficient = Program.UserAt(typeof(CanvasPaintingLANNEVANEfficiencySkill), 5);
         var fast = Program.UserAt(typeof(CanvasPaintingLANNEVANSpeedSkill), 5);
